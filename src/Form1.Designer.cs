@@ -457,6 +457,7 @@ namespace ZaldeNor._01
             StartPosition = FormStartPosition.CenterScreen;
             Text = "GARVAREN SUNKAR";
             Load += Form1_Load;
+            FormClosing += Form1_FormClosing;
             menuStrip1.ResumeLayout(false);
             menuStrip1.PerformLayout();
             tableLayoutPanel1.ResumeLayout(false);

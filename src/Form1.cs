@@ -104,6 +104,14 @@ namespace ZaldeNor._01
             sp.StopBits = System.IO.Ports.StopBits.One;
 
             sp.DataReceived += Sp_DataReceived;            
+
+            // Mono's SerialPort never raises DataReceived, so the port is polled instead.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                var poll = new System.Windows.Forms.Timer { Interval = 10 };
+                poll.Tick += (s, e) => { if (sp.IsOpen && sp.BytesToRead > 0) Sp_DataReceived(sp, null); };
+                poll.Start();
+            }
         }
 
         private void Form1_Load(object sender, EventArgs e)
