@@ -83,53 +83,57 @@ namespace ZaldeNor._01.Tests
 
     /// <summary>
     /// Answers, in order, the modal dialogs that open while it is alive, from a WinForms timer:
-    /// Mono's message boxes and file dialogs are forms in Application.OpenForms.
+    /// Mono's message boxes and file dialogs are forms in Application.OpenForms. An answer runs
+    /// outside the timer's tick, so it may itself open dialogs that later answers take.
     /// </summary>
     sealed class Dialogs : IDisposable
     {
-        readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+        readonly Queue<(Func<Form, bool> match, Action<Form> act)> answers = new Queue<(Func<Form, bool>, Action<Form>)>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         public readonly List<string> Messages = new List<string>();
+        Exception error;
 
         public Dialogs()
         {
             timer.Tick += (s, e) =>
             {
                 var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (top != null && answers.Count > 0 && answers.Peek()(top)) answers.Dequeue();
+                if (top == null || answers.Count == 0 || !answers.Peek().match(top)) return;
+                var act = answers.Dequeue().act;
+                top.BeginInvoke(new Action(() =>
+                {
+                    try { act(top); }
+                    catch (Exception ex) { error ??= ex; top.Close(); }
+                }));
             };
             timer.Start();
         }
 
-        public Dialogs File(string path) => Add(form =>
+        public Dialogs File(string path) => Add(form => form.GetType().Name == "DialogForm", form =>
         {
-            if (form.GetType().Name != "DialogForm") return false;
             var dialog = Ui.Get<object>(form, "owner");
             Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
             Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
-            return true;
         });
 
-        public Dialogs Message(DialogResult button) => Add(form =>
+        public Dialogs Message(DialogResult button) => Add(form => form.GetType().Name == "MessageBoxForm", form =>
         {
-            if (form.GetType().Name != "MessageBoxForm") return false;
             Messages.Add(Ui.Get<string>(form, "msgbox_text"));
             Ui.Get<Button[]>(form, "buttons").First(b => b != null && b.Text == button.ToString()).PerformClick();
-            return true;
         });
 
-        /// <summary>The action runs on every tick while a T is on top, until it returns true.</summary>
-        public Dialogs Form<T>(Func<T, bool> act) where T : Form => Add(form => form is T typed && act(typed));
+        public Dialogs Form<T>(Action<T> act) where T : Form => Add(form => form is T, form => act((T)form));
 
-        Dialogs Add(Func<Form, bool> answer)
+        Dialogs Add(Func<Form, bool> match, Action<Form> act)
         {
-            answers.Enqueue(answer);
+            answers.Enqueue((match, act));
             return this;
         }
 
         public void Dispose()
         {
             timer.Dispose();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
             if (answers.Count > 0) throw new InvalidOperationException($"{answers.Count} dialog(s) never came");
         }
     }
