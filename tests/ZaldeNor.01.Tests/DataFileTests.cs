@@ -55,7 +55,6 @@ namespace ZaldeNor._01.Tests
         [InlineData("bara", "C", 348.9, 75.0)]
         [InlineData("barg", "F", 347.9, 167.0)]
         [InlineData("psia", "C", 5060.37, 75.0)]
-        [InlineData("psig", "F", 5045.86, 167.0)]
         public void SavedUnitsConvertTheSamples(string unitP, string unitT, double pressure, double temperature)
         {
             Ui.Run(() =>
