@@ -105,11 +105,16 @@ namespace ZaldeNor._01
 
             sp.DataReceived += Sp_DataReceived;            
 
-            // Mono's SerialPort never raises DataReceived, so the port is polled instead.
+            // Mono's SerialPort never raises DataReceived, so the port is polled instead. A port
+            // that vanished is ignored here, as in Sp_DataReceived.
             if (Type.GetType("Mono.Runtime") != null)
             {
                 var poll = new System.Windows.Forms.Timer { Interval = 10 };
-                poll.Tick += (s, e) => { if (sp.IsOpen && sp.BytesToRead > 0) Sp_DataReceived(sp, null); };
+                poll.Tick += (s, e) =>
+                {
+                    try { if (sp.IsOpen && sp.BytesToRead > 0) Sp_DataReceived(sp, null); }
+                    catch (IOException) { }
+                };
                 poll.Start();
             }
         }

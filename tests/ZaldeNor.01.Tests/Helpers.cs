@@ -35,7 +35,11 @@ namespace ZaldeNor._01.Tests
                 catch (Exception e) { error = e; }
                 finally
                 {
-                    foreach (var form in Application.OpenForms.Cast<Form>().ToList()) form.Dispose();
+                    foreach (var form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                    {
+                        form.Close();
+                        form.Dispose();
+                    }
                     done.Set();
                 }
             });
