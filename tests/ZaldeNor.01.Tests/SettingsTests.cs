@@ -26,6 +26,7 @@ namespace ZaldeNor._01.Tests
                 Assert.Contains(gauge.Port, listed);
                 Settings.Default.Reload();
                 Assert.Equal(gauge.Port, Settings.Default.COM_set);
+                Assert.Equal(("ru", "bara", "C"), (Settings.Default.Language_set, Settings.Default.UnitsP_set, Settings.Default.UnitsT_set));
             });
         }
 
