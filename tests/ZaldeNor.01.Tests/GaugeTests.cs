@@ -33,13 +33,19 @@ namespace ZaldeNor._01.Tests
         {
             Ui.Run(() =>
             {
+                Form1 form;
                 using (var gauge = new Gauge())
                 {
-                    var form = Connect(gauge);
+                    form = Connect(gauge);
                     Assert.Equal("SUNKAR-S, 700BAR, 150C", Ui.Get<TextBox>(form, "textBox1").Text);
                     Assert.Equal("4321", Ui.Get<TextBox>(form, "textBox2").Text);
                     Assert.True(Ui.Get<Button>(form, "btn_Program").Enabled);
                 }
+                // the gauge is gone: polling its port stays quiet, and closing the window frees it
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                Ui.WaitFor(() => clock.ElapsedMilliseconds > 300);
+                form.Close();
+                Assert.False(Ui.Get<System.IO.Ports.SerialPort>(form, "sp").IsOpen);
 
                 Settings.Default.COM_set = Files.NewPath("");
                 var unplugged = Ui.ShowMain();
