@@ -1,6 +1,7 @@
 // Stand-in for ScottPlot.WinForms.FormsPlot: that package is not served here, the ScottPlot
-// library itself is. This control paints the Plot that ScottPlot renders at the control's own
-// pixel size and hands mouse input to ScottPlot's UserInputProcessor. DisplayScale is only kept.
+// library itself is. This control paints the Plot that ScottPlot renders (through the Multiplot,
+// whose layout the mouse responses look up) at the control's own pixel size and hands mouse input
+// to ScottPlot's UserInputProcessor. DisplayScale is only kept.
 using System;
 using System.Drawing;
 using System.IO;
@@ -57,7 +58,8 @@ namespace ScottPlot.WinForms
         protected override void OnPaint(PaintEventArgs e)
         {
             if (Width < 1 || Height < 1) return;
-            using var stream = new MemoryStream(Plot.GetImageBytes(Width, Height, ImageFormat.Png));
+            using var image = Multiplot.Render(Width, Height);
+            using var stream = new MemoryStream(image.GetImageBytes(ImageFormat.Png));
             using var bitmap = new Bitmap(stream);
             e.Graphics.DrawImage(bitmap, 0, 0, Width, Height);
         }
@@ -70,6 +72,7 @@ namespace ScottPlot.WinForms
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            Focus(); // the mouse wheel goes to the focused control
             Pixel pixel = new(e.X, e.Y);
             if (e.Button == MouseButtons.Left) UserInputProcessor.Process(new LeftMouseDown(pixel));
             if (e.Button == MouseButtons.Right) UserInputProcessor.Process(new RightMouseDown(pixel));

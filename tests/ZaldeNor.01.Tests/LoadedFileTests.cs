@@ -36,9 +36,13 @@ namespace ZaldeNor._01.Tests
                 Assert.Equal(Start.ToOADate(), cursor.X, 9);
                 Assert.Equal((210.3, 25.0), (pressureLine.Y, temperatureLine.Y));
 
+                var fitted = plot.Plot.Axes.GetLimits();
+                Ui.Raise(plot, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, (int)pixel.X, (int)pixel.Y, 120));
+                Assert.NotEqual(fitted, plot.Plot.Axes.GetLimits());
                 var right = new MouseEventArgs(MouseButtons.Right, 1, (int)pixel.X, (int)pixel.Y, 0);
                 Ui.Raise(plot, "OnMouseDown", right);
                 Ui.Raise(plot, "OnMouseUp", right);
+                Assert.Equal(fitted, plot.Plot.Axes.GetLimits());
                 Assert.False(cursor.IsVisible || pressureLine.IsVisible || temperatureLine.IsVisible);
                 Assert.Null(grid.CurrentCell);
             });
