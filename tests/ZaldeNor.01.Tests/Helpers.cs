@@ -2,7 +2,6 @@ using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
-using ZaldeNor._01;
 using ZaldeNor._01.Properties;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -59,11 +58,12 @@ namespace ZaldeNor._01.Tests
             }
         }
 
+        /// <summary>A field of the owner's class or of a base class, private ones too.</summary>
         public static T Get<T>(object owner, string name)
         {
-            var type = owner.GetType();
-            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) type = type.BaseType;
-            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+            FieldInfo field;
+            for (var type = owner.GetType(); (field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)) == null; type = type.BaseType) { }
+            return (T)field.GetValue(owner);
         }
 
         public static void Click(object owner, string name)
