@@ -22,7 +22,7 @@ namespace ScottPlot.WinForms
 
         public FormsPlot()
         {
-            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer, true);
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             Reset();
             UserInputProcessor = new UserInputProcessor(this);
         }
@@ -62,12 +62,6 @@ namespace ScottPlot.WinForms
             using var stream = new MemoryStream(image.GetImageBytes(ImageFormat.Png));
             using var bitmap = new Bitmap(stream);
             e.Graphics.DrawImage(bitmap, 0, 0, Width, Height);
-        }
-
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            Invalidate();
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
