@@ -287,14 +287,15 @@ namespace ZaldeNor._01
             dataGridView1.Columns.Clear();
             dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = "idx", HeaderText = "#", Width = 110 });
             // CellValueNeeded and btn_AddGrad address columns by position 0..3. All four columns
-            // must therefore be added in this order, and a language value other than kz or ru
-            // leaves out the date column.
+            // must therefore be added in this order; a language value other than kz gets the ru
+            // date column.
             switch (Settings.Default.Language_set)
             {
                 case "kz":
                     dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = "dt", HeaderText = "Күні/Уақыты", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
                     break;
                 case "ru":
+                default:
                     dataGridView1.Columns.Add(new DataGridViewTextBoxColumn { Name = "dt", HeaderText = "Дата/Время", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill });
                     break;
             }           

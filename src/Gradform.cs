@@ -129,8 +129,8 @@ namespace ZaldeNor._01
             UnitsP = parts[1];
             UnitsT = parts[2];
 
-            // Columns are added only for "kz" and "ru". ShowPointsInGrid adds five values per row,
-            // so the grid needs exactly these five columns in this order.
+            // Any language other than "kz" gets the "ru" columns. ShowPointsInGrid adds five values
+            // per row, so the grid needs exactly these five columns in this order.
             switch (Properties.Settings.Default.Language_set)
             {
                 case "kz":
@@ -180,6 +180,7 @@ namespace ZaldeNor._01
 
 
                 case "ru":
+                default:
                     // Заголовки gridview
                     dataGridView1.Columns.Add(new DataGridViewTextBoxColumn
                     {

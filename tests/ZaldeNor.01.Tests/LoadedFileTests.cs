@@ -1,6 +1,7 @@
 using System.Text;
 using ScottPlot.WinForms;
 using Xunit;
+using ZaldeNor._01.Properties;
 
 namespace ZaldeNor._01.Tests
 {
@@ -174,6 +175,29 @@ namespace ZaldeNor._01.Tests
                 }, File.ReadAllLines(txt, Encoding.UTF8));
                 Assert.True(new FileInfo(png).Length > 0);
                 Assert.False(File.Exists(gradFile));
+            });
+        }
+
+        [Fact]
+        public void OtherLanguageGetsTheRussianColumns()
+        {
+            Ui.Run(() =>
+            {
+                Settings.Default.Language_set = "en";
+                var path = Files.DataFile();
+                File.WriteAllLines(Path.ChangeExtension(path, ".ipsg"), new[] { "м;бар;C", "1000;100;40", "1500;160;70" });
+                var form = Files.OpenData(path);
+                var main = Ui.Get<DataGridView>(form, "dataGridView1");
+                Assert.Equal(new object[] { Start.AddMinutes(1), 348.9 }, new[] { main.Rows[1].Cells[1].Value, main.Rows[1].Cells[2].Value });
+
+                string[] headers = null;
+                using (new Dialogs().Form<Gradform>(grad =>
+                {
+                    headers = Ui.Get<DataGridView>(grad, "dataGridView1").Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray();
+                    Ui.Click(grad, "btn_GradClose");
+                }))
+                    Ui.Click(form, "btn_OpenGrad");
+                Assert.Equal(new[] { "Глубина, м", "Давление, бар", "Температура, C", "Градиент давления, бар/м", "Градиент температуры, C/м" }, headers);
             });
         }
 
