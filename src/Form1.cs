@@ -544,6 +544,8 @@ namespace ZaldeNor._01
                 try
                 {
                     sp.Open();
+                    // A packet cut off before the port was closed must not offset the new replies.
+                    rxIndex = 0;
 
                     btn_Program.Enabled = false;
                     btn_Download.Enabled = false;

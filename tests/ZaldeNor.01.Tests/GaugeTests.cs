@@ -40,6 +40,12 @@ namespace ZaldeNor._01.Tests
                     Assert.Equal("SUNKAR-S, 700BAR, 150C", Ui.Get<TextBox>(form, "textBox1").Text);
                     Assert.Equal("4321", Ui.Get<TextBox>(form, "textBox2").Text);
                     Assert.True(Ui.Get<Button>(form, "btn_Program").Enabled);
+
+                    // a transfer cut off mid-packet leaves bytes behind; connecting again still reads the gauge
+                    typeof(Form1).GetField("rxIndex", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, 7);
+                    Ui.Click(form, "btn_Connect");
+                    Ui.WaitFor(() => Ui.Get<Button>(form, "btn_Download").Enabled);
+                    Assert.Equal("SUNKAR-S, 700BAR, 150C", Ui.Get<TextBox>(form, "textBox1").Text);
                 }
                 // the gauge is gone: polling its port stays quiet, and closing the window frees it
                 var clock = System.Diagnostics.Stopwatch.StartNew();
