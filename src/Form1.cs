@@ -604,7 +604,37 @@ namespace ZaldeNor._01
                 if (ofd.ShowDialog() != DialogResult.OK) return;
 
                 _currentFilePath = ofd.FileName;
-                LoadAndPlot();
+                try
+                {
+                    LoadAndPlot();
+                }
+                catch (Exception)
+                {
+                    // A malformed number or a missing field stops the load half way, after some
+                    // fields were already replaced, so the view and the buttons that use it are
+                    // cleared.
+                    dataGridView1.Rows.Clear();
+                    formsPlot1.Plot.Clear();
+                    formsPlot1.Refresh();
+                    textBox1.Text = "";
+                    textBox2.Text = "";
+                    btn_Program.Enabled = false;
+                    btn_Download.Enabled = false;
+                    btn_Edit.Enabled = false;
+                    btn_ExportTXT.Enabled = false;
+                    btn_ExportPNG.Enabled = false;
+                    btn_AddGrad.Enabled = false;
+                    btn_OpenGrad.Enabled = false;
+                    switch (Settings.Default.Language_set)
+                    {
+                        case "kz":
+                            MessageBox.Show("Файлды ашу қатесі", "Қате", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        case "ru":
+                            MessageBox.Show("Ошибка открытия файла", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                    }
+                }
             }
         }
 
@@ -631,7 +661,7 @@ namespace ZaldeNor._01
             // header
             string[] parts = lines[0].Split(';');
             // The first field must equal the header marker. A malformed number anywhere below
-            // throws FormatException out of this method, and nothing here catches it.
+            // throws FormatException out of this method, and btn_Open_Click catches it.
             if (parts[0] != "GARVAREN")
             {
                 dataGridView1.Rows.Clear();

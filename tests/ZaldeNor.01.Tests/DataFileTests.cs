@@ -68,7 +68,7 @@ namespace ZaldeNor._01.Tests
         }
 
         [Fact]
-        public void ShortFileClearsSilentlyAndWrongHeaderIsRefused()
+        public void ShortFileClearsSilentlyAndWrongHeaderOrNumberIsRefused()
         {
             Ui.Run(() =>
             {
@@ -82,10 +82,22 @@ namespace ZaldeNor._01.Tests
 
                 var wrongHeader = Files.DataFile();
                 File.WriteAllLines(wrongHeader, new[] { "OTHER;100;4321" }.Concat(File.ReadAllLines(wrongHeader).Skip(1)));
-                using var dialogs = new Dialogs().File(wrongHeader).Message(DialogResult.OK);
-                Ui.Click(form, "btn_Open");
-                Assert.Equal(new[] { "Ошибка открытия файла" }, dialogs.Messages);
+                using (var dialogs = new Dialogs().File(wrongHeader).Message(DialogResult.OK))
+                {
+                    Ui.Click(form, "btn_Open");
+                    Assert.Equal(new[] { "Ошибка открытия файла" }, dialogs.Messages);
+                }
                 Assert.Equal(0, grid.RowCount);
+
+                using (new Dialogs().File(Files.DataFile())) Ui.Click(form, "btn_Open");
+                using (var dialogs = new Dialogs().File(Files.DataFile("600000;4000", "60O000;4000")).Message(DialogResult.OK))
+                {
+                    Ui.Click(form, "btn_Open");
+                    Assert.Equal(new[] { "Ошибка открытия файла" }, dialogs.Messages);
+                }
+                Assert.Equal(0, grid.RowCount);
+                Assert.Equal("", Ui.Get<TextBox>(form, "textBox2").Text);
+                Assert.False(Ui.Get<Button>(form, "btn_Edit").Enabled);
             });
         }
     }
