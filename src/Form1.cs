@@ -1356,7 +1356,7 @@ namespace ZaldeNor._01
                 }
 
                 //возвращает номер
-                new StartTimeSetform(this).ShowDialog();
+                using (var setform = new StartTimeSetform(this)) setform.ShowDialog();
             }
         }
 
@@ -1377,7 +1377,7 @@ namespace ZaldeNor._01
 
         private void btn_Edit_Click(object sender, EventArgs e)
         {
-            StartTimeEditform editform= new StartTimeEditform(this);
+            using StartTimeEditform editform= new StartTimeEditform(this);
             editform.ShowDialog();
         }
 
@@ -1455,7 +1455,7 @@ namespace ZaldeNor._01
 
                 if (sfd.ShowDialog() != DialogResult.OK) return;
                 // The image is rendered at the control's current pixel size.
-                var bmp = formsPlot1.Plot.GetImage(formsPlot1.Width, formsPlot1.Height);
+                using var bmp = formsPlot1.Plot.GetImage(formsPlot1.Width, formsPlot1.Height);
                 bmp.Save(sfd.FileName, ScottPlot.ImageFormat.Png);
 
             }
@@ -2040,7 +2040,7 @@ namespace ZaldeNor._01
                     byte[] conf_params = { 0x99, 0x88, 0x10, 0, 0, 0, 0, 0, 0, 0, 0 };
                     sp.Write(conf_params, 0, conf_params.Length);
                 }
-                _shotform.ShowDialog(this);                
+                using (var shotform = _shotform) shotform.ShowDialog(this);                
             }
             if (p[0] == 0x90 && p[1] == 0x80 && p[2] == 0x72)
             {
@@ -2060,7 +2060,7 @@ namespace ZaldeNor._01
             if (p[0] == 0x90 && p[1] == 0x80 && p[2] == 0x73)//шаг считывания
             {
                 Enabled = true;
-                new SetStepform(this).ShowDialog();
+                using (var stepform = new SetStepform(this)) stepform.ShowDialog();
             }
         }
 
@@ -2091,7 +2091,7 @@ namespace ZaldeNor._01
             double pressure = Convert.ToDouble(dataGridView1.CurrentRow.Cells[2].Value);
             double temperature = Convert.ToDouble(dataGridView1.CurrentRow.Cells[3].Value);
             
-            AddGradform form = new AddGradform(pressure, temperature);
+            using AddGradform form = new AddGradform(pressure, temperature);
             form.AddGradSent += (pressure, temperature, depth) =>
             {
                 AddGradMethod(pressure, temperature, depth);
@@ -2158,7 +2158,7 @@ namespace ZaldeNor._01
 
         private void btn_OpenGrad_Click(object sender, EventArgs e)
         {            
-            Gradform gradform = new Gradform(_currentFilePath, id);//готовим  график
+            using Gradform gradform = new Gradform(_currentFilePath, id);//готовим  график
             gradform.ShowDialog();
         }
     }

@@ -626,7 +626,8 @@ namespace ZaldeNor._01
             {
                 // The image uses the control's current pixel size, so a larger window gives a
                 // larger picture.
-                formsPlot1.Plot.GetImage(formsPlot1.Width, formsPlot1.Height).Save(saveFileDialog.FileName, ImageFormat.Png, quality: 85);
+                using var image = formsPlot1.Plot.GetImage(formsPlot1.Width, formsPlot1.Height);
+                image.Save(saveFileDialog.FileName, ImageFormat.Png, quality: 85);
             }
 
         }
