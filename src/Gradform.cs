@@ -89,8 +89,8 @@ namespace ZaldeNor._01
             // With the context menu cleared, a single right click is free for the autoscale bound
             // below.
             formsPlot1.Menu?.Clear();//отключение менюшки ПКМ
-            var singleLeftClick = new SingleClickAutoscale(StandardMouseButtons.Right);//автомаштабирование по одинарному клику
-            formsPlot1.UserInputProcessor.UserActionResponses.Add(singleLeftClick);//запуск автомаштабирования
+            var rightClickToAutoscale = new SingleClickAutoscale(StandardMouseButtons.Right);//автомаштабирование по одинарному клику
+            formsPlot1.UserInputProcessor.UserActionResponses.Add(rightClickToAutoscale);//запуск автомаштабирования
             formsPlot1.Plot.ScaleFactor = 1.6; // Устанавливает точный DPI масштаб графика на принтере
             formsPlot1.Plot.Axes.Hairline(true);
             formsPlot1.Plot.Axes.AutoScale(); //Автомаштабирование
